@@ -29,11 +29,12 @@ public static class Program
         string line = "Main";
         do
         {
-            string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-            MethodInfo button = Buttons().FirstOrDefault(m => m.Name == line.Trim());
-            if (Scenes.ContainsKey(line.Trim()))
+            string command = line.Trim();
+            string[] words = command.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            MethodInfo button = Buttons().FirstOrDefault(m => m.Name == command);
+            if (Scenes.ContainsKey(command))
             {
-                Load(Scenes[line.Trim()]);
+                Load(Scenes[command]);
             }
             else if (button != null)
             {
