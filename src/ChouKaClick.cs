@@ -22,10 +22,10 @@ public class ChouKaClick : MonoBehaviour
             // Weights are recomputed on every draw, so level changes made since the screen opened
             // apply right away.
             QsJs(gouzi);
-            // The int overload of Random.Range leaves out its upper bound. After truncating the
-            // total, xy runs from 1 up to one less than the whole-number total. With a total of
-            // 195, that is 1 to 194.
-            int xy = Random.Range(1, (int)gouzi.Ckqs[20]);
+            // The int overload of Random.Range leaves out its upper bound, so one is added to the
+            // truncated total: xy runs from 1 up to the whole-number total. With a total of 195,
+            // that is 1 to 195.
+            int xy = Random.Range(1, (int)gouzi.Ckqs[20] + 1);
             string[] cknum;
             // Cknum holds one comma-separated count per rarity, in the same order as Ckqs. It
             // needs at least 20 fields, and each must parse as an int.
@@ -86,7 +86,7 @@ public class ChouKaClick : MonoBehaviour
             {
                 // Each roll is independent and uses the weights computed once above for the whole
                 // batch.
-                int xy = Random.Range(1, (int)gouzi.Ckqs[20]);
+                int xy = Random.Range(1, (int)gouzi.Ckqs[20] + 1);
                 int ckj = Ckjs(xy, gouzi);
                 cknum[ckj] = (int.Parse(cknum[ckj]) + 1).ToString();
 
@@ -129,7 +129,7 @@ public class ChouKaClick : MonoBehaviour
             cknum = gouzi.Cknum.Split(',');
             for (int i = 0; i < 100; i++)
             {
-                int xy = Random.Range(1, (int)gouzi.Ckqs[20]);
+                int xy = Random.Range(1, (int)gouzi.Ckqs[20] + 1);
                 int ckj = Ckjs(xy, gouzi);
                 cknum[ckj] = (int.Parse(cknum[ckj]) + 1).ToString();
 
@@ -143,9 +143,9 @@ public class ChouKaClick : MonoBehaviour
             }
             StreamPrefs.SetString("cknum", a);
             StreamPrefs.SetDouble("ckcs", gouzi.Ckcs);
-            // The sum of 100 rolls is divided by 10000, which equals their mean divided by 100.
-            // Ten rolls of 150 each show 0.15, while a hundred such rolls show 1.5.
-            text.text += "本次抽卡幸运值为" + Pagegoto.DoubleToText(b / 10000) + "\n";
+            // The sum of 100 rolls is divided by 100000, which equals their mean divided by 1000,
+            // the same scale as a single draw.
+            text.text += "本次抽卡幸运值为" + Pagegoto.DoubleToText(b / 100000) + "\n";
             Fgf();
             ckcs.text = "剩余次数:" + gouzi.Ckcs;
         }
@@ -165,7 +165,7 @@ public class ChouKaClick : MonoBehaviour
         for (int i = 0; i < 20; i++)
         {
             b += gouzi.Ckqs[i];
-            // With weights 100 and 95, rolls 1 to 100 give N (index 0) and 101 to 194 give R.
+            // With weights 100 and 95, rolls 1 to 100 give N (index 0) and 101 to 195 give R.
             if (a <= b)
             {
                 return i;

@@ -164,8 +164,11 @@ public class KaBao : MonoBehaviour
                 def = def + System.Math.Pow(2, s - 4) * num;
             }
         }
-        // When no defence-bearing tier has cards, the defence total is 1 instead of 0. The
-        // per-tier defence percentages below then divide by a nonzero number and show 0.
+        // When no tier has cards, the attack and life totals are 1 instead of 0, and when no
+        // defence-bearing tier has cards, so is the defence total. The per-tier percentages below
+        // then divide by a nonzero number and show 0.
+        if (att == 0) { att = 1; }
+        if (hp == 0) { hp = 1; }
         if (def == 0) { def = 1; }
         // From here each label recomputes its own tier's term with the same formula the loop used
         // for that tier. If a formula is changed, it must change in both places, or the

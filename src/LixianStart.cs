@@ -18,7 +18,7 @@ public class LixianStart : MonoBehaviour
         LixianStart.ischangetext = "";
         // The server reply is read from its third character onward as a number, and that number is
         // treated as the current time.
-        UnityWebRequest webRequest = UnityWebRequest.Get("http://www.hko.gov.hk/cgi-bin/gts/time5a.pr?a=1");
+        using UnityWebRequest webRequest = UnityWebRequest.Get("http://www.hko.gov.hk/cgi-bin/gts/time5a.pr?a=1");
         yield return webRequest.SendWebRequest(); // 发送请求并等待响应
         double tmp_zdck = 0;
         PlayerSx tmp_gz = Pagegoto.GetGouzi();

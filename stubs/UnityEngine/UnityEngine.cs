@@ -61,7 +61,7 @@ namespace UnityEngine.Networking
         public string text = "";
     }
 
-    public class UnityWebRequest
+    public class UnityWebRequest : IDisposable
     {
         private readonly string url;
         public bool isHttpError;
@@ -102,6 +102,11 @@ namespace UnityEngine.Networking
                 error = e.Message;
             }
             return this;
+        }
+
+        // Nothing is held between calls here: SendWebRequest releases its HttpClient itself.
+        public void Dispose()
+        {
         }
     }
 }
