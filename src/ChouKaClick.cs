@@ -35,7 +35,6 @@ public class ChouKaClick : MonoBehaviour
 
             // Only the first 20 counts are joined back, in the same order, for saving.
             string a = cknum[0];
-            double b = xy;
             for (int i = 1; i < 20; i++)
             {
                 a = a + "," + cknum[i];
@@ -44,17 +43,17 @@ public class ChouKaClick : MonoBehaviour
             StreamPrefs.SetDouble("ckcs", gouzi.Ckcs);
             //text显示
             text.text = "";
-            text.text += "开始单抽\n"; ;
+            text.text += "开始单抽\n";
             text.text += "抽到" + gouzi.cktext[ckj] + "卡一张\n";
             // The luck score for one draw is the rolled number divided by 1000. A roll of 150
             // shows as 0.15.
-            text.text += "本次抽卡幸运值为" + Pagegoto.DoubleToText(b / 1000) + "\n";
+            text.text += "本次抽卡幸运值为" + Pagegoto.DoubleToText(xy / 1000.0) + "\n";
             Fgf();
         }
         else
         {
             text.text = "";
-            text.text += "抽卡次数不足,过关升级或者**都可以获得次数\n"; ;
+            text.text += "抽卡次数不足,过关升级或者**都可以获得次数\n";
             Fgf();
         }
     }
@@ -78,7 +77,7 @@ public class ChouKaClick : MonoBehaviour
             gouzi.Ckcs -= 10;
             QsJs(gouzi);
             text.text = "";
-            text.text += "开始十连抽\n"; ;
+            text.text += "开始十连抽\n";
             double b = 0;
             string[] cknum;
             cknum = gouzi.Cknum.Split(',');
@@ -109,7 +108,7 @@ public class ChouKaClick : MonoBehaviour
         else
         {
             text.text = "";
-            text.text += "抽卡次数不足,过关升级或者**都可以获得次数\n"; ;
+            text.text += "抽卡次数不足,过关升级或者**都可以获得次数\n";
             Fgf();
         }
     }
@@ -123,7 +122,7 @@ public class ChouKaClick : MonoBehaviour
             gouzi.Ckcs -= 100;
             QsJs(gouzi);
             text.text = "";
-            text.text += "开始百连抽\n"; ;
+            text.text += "开始百连抽\n";
             double b = 0;
             string[] cknum;
             cknum = gouzi.Cknum.Split(',');
@@ -152,7 +151,7 @@ public class ChouKaClick : MonoBehaviour
         else
         {
             text.text = "";
-            text.text += "抽卡次数不足,过关升级或者**都可以获得次数\n"; ;
+            text.text += "抽卡次数不足,过关升级或者**都可以获得次数\n";
             Fgf();
         }
     }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.Networking;
 /// <summary>
 /// Offline battle charges (Lxzdck) are spent in batches of 10, 100, 1000, 10000 or all, one method
 /// set per monster type, and each reports its result through LixianStart's static
