@@ -15,12 +15,12 @@ public class KaBao : MonoBehaviour
     /// </summary>
     void Start()
     {
-        var r = Pagegoto.GetGouzi();
+        var gouzi = Pagegoto.GetGouzi();
         // Cknum must hold at least twenty comma-separated integers, one count per tier in the
         // order N, R, HR, SR, UR, HP, SP, UP, SHR, SSR, SUR, UHR, USR, UUR, SHP, SSP, SUP, UHP,
         // USP, UUP. With fewer fields the index into strList throws, and a non-numeric field makes
         // int.Parse throw. Either way Start stops before any label is written.
-        var strList = (r.Cknum).Split(',');
+        var strList = gouzi.Cknum.Split(',');
         // The array has 21 slots, but only indices 0 to 19 are filled and read. Index 20 is never
         // used and stays 0.
         var intList = new int[21];
@@ -50,8 +50,8 @@ public class KaBao : MonoBehaviour
                     + System.Math.Pow(10, System.Math.Floor(num / 100.0))
                     * System.Math.Pow(5, s)
                     * num
-                    * System.Math.Pow(3, r.Intsqgetlist[0])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[0])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
                 // Life is always exactly twice the attack term for the same tier. This keeps each
                 // tier's life share equal to its attack share.
@@ -60,8 +60,8 @@ public class KaBao : MonoBehaviour
                     * System.Math.Pow(5, s)
                     * num
                     * 2
-                    * System.Math.Pow(3, r.Intsqgetlist[0])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[0])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
             }
             else if (s < 8)
@@ -71,8 +71,8 @@ public class KaBao : MonoBehaviour
                     * 125
                     * num
                     * System.Math.Pow(10, s - 3)
-                    * System.Math.Pow(3, r.Intsqgetlist[1])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[1])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
                 hp = hp
                     + System.Math.Pow(10, System.Math.Floor(num / 100.0))
@@ -80,8 +80,8 @@ public class KaBao : MonoBehaviour
                     * num
                     * 2
                     * System.Math.Pow(10, s - 3)
-                    * System.Math.Pow(3, r.Intsqgetlist[1])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[1])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
                 // Defence doubles per tier from tier 4 and is linear in the count, with no per-100
                 // factor and no upgrade exponents. For example, 3 cards of tier 6 add 2^2 * 3 =
@@ -96,8 +96,8 @@ public class KaBao : MonoBehaviour
                     * num
                     * System.Math.Pow(10, 4)
                     * System.Math.Pow(20, s - 7)
-                    * System.Math.Pow(3, r.Intsqgetlist[2])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[2])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
                 hp = hp
                     + System.Math.Pow(10, System.Math.Floor(num / 100.0))
@@ -106,8 +106,8 @@ public class KaBao : MonoBehaviour
                     * 2
                     * System.Math.Pow(10, 4)
                     * System.Math.Pow(20, s - 7)
-                    * System.Math.Pow(3, r.Intsqgetlist[2])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[2])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
                 def = def + System.Math.Pow(2, s - 4) * num;
             }
@@ -120,8 +120,8 @@ public class KaBao : MonoBehaviour
                     * System.Math.Pow(10, 4)
                     * System.Math.Pow(20, 4)
                     * System.Math.Pow(50, s - 11)
-                    * System.Math.Pow(3, r.Intsqgetlist[3])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[3])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
                 hp = hp
                     + System.Math.Pow(10, System.Math.Floor(num / 100.0))
@@ -131,8 +131,8 @@ public class KaBao : MonoBehaviour
                     * System.Math.Pow(10, 4)
                     * System.Math.Pow(20, 4)
                     * System.Math.Pow(50, s - 11)
-                    * System.Math.Pow(3, r.Intsqgetlist[3])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[3])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
                 def = def + System.Math.Pow(2, s - 4) * num;
             }
@@ -146,8 +146,8 @@ public class KaBao : MonoBehaviour
                     * System.Math.Pow(20, 4)
                     * System.Math.Pow(50, 4)
                     * System.Math.Pow(100, s - 15)
-                    * System.Math.Pow(3, r.Intsqgetlist[4])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[4])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
                 hp = hp
                     + System.Math.Pow(10, System.Math.Floor(num / 100.0))
@@ -158,8 +158,8 @@ public class KaBao : MonoBehaviour
                     * System.Math.Pow(20, 4)
                     * System.Math.Pow(50, 4)
                     * System.Math.Pow(100, s - 15)
-                    * System.Math.Pow(3, r.Intsqgetlist[4])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[4])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
                 def = def + System.Math.Pow(2, s - 4) * num;
             }
@@ -176,8 +176,8 @@ public class KaBao : MonoBehaviour
         var tempAtt = System.Math.Pow(10, System.Math.Floor(intList[0] / 100.0))
                     * System.Math.Pow(5, 0)
                     * intList[0]
-                    * System.Math.Pow(3, r.Intsqgetlist[0])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[0])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
         var tempHp = tempAtt * 2;
         // Shares are each tier's term divided by the loop totals and rounded to two decimals. The
@@ -190,8 +190,8 @@ public class KaBao : MonoBehaviour
         tempAtt = System.Math.Pow(10, System.Math.Floor(intList[1] / 100.0))
                     * System.Math.Pow(5, 1)
                     * intList[1]
-                    * System.Math.Pow(3, r.Intsqgetlist[0])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[0])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
         tempHp = tempAtt * 2;
         R.text = "R卡 " + intList[1] + "张" + "\n攻击+" + Pagegoto.DoubleToText(tempAtt) + "(" + System.Math.Round(tempAtt / att * 100, 2) + "%)" + "\n生命+" + Pagegoto.DoubleToText(tempHp) + "(" + System.Math.Round(tempHp / hp * 100, 2) + "%)" + "\n";
@@ -200,8 +200,8 @@ public class KaBao : MonoBehaviour
         tempAtt = System.Math.Pow(10, System.Math.Floor(intList[2] / 100.0))
                     * System.Math.Pow(5, 2)
                     * intList[2]
-                    * System.Math.Pow(3, r.Intsqgetlist[0])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[0])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
         tempHp = tempAtt * 2;
         HR.text = "HR卡 " + intList[2] + "张" + "\n攻击+" + Pagegoto.DoubleToText(tempAtt) + "(" + System.Math.Round(tempAtt / att * 100, 2) + "%)" + "\n生命+" + Pagegoto.DoubleToText(tempHp) + "(" + System.Math.Round(tempHp / hp * 100, 2) + "%)" + "\n";
@@ -210,8 +210,8 @@ public class KaBao : MonoBehaviour
         tempAtt = System.Math.Pow(10, System.Math.Floor(intList[3] / 100.0))
                     * System.Math.Pow(5, 3)
                     * intList[3]
-                    * System.Math.Pow(3, r.Intsqgetlist[0])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[0])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
         tempHp = tempAtt * 2;
         SR.text = "SR卡 " + intList[3] + "张" + "\n攻击+" + Pagegoto.DoubleToText(tempAtt) + "(" + System.Math.Round(tempAtt / att * 100, 2) + "%)" + "\n生命+" + Pagegoto.DoubleToText(tempHp) + "(" + System.Math.Round(tempHp / hp * 100, 2) + "%)" + "\n";
@@ -223,8 +223,8 @@ public class KaBao : MonoBehaviour
                     * 125
                     * intList[4]
                     * System.Math.Pow(10, 1)
-                    * System.Math.Pow(3, r.Intsqgetlist[1])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[1])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
         tempHp = tempAtt * 2;
         // The defence exponent is the tier index minus 4, so UR uses 2^0 and UUP uses 2^15,
@@ -237,8 +237,8 @@ public class KaBao : MonoBehaviour
                     * 125
                     * intList[5]
                     * System.Math.Pow(10, 2)
-                    * System.Math.Pow(3, r.Intsqgetlist[1])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[1])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
         tempHp = tempAtt * 2;
         tempDef = System.Math.Pow(2, 1) * intList[5];
@@ -248,8 +248,8 @@ public class KaBao : MonoBehaviour
                     * 125
                     * intList[6]
                     * System.Math.Pow(10, 3)
-                    * System.Math.Pow(3, r.Intsqgetlist[1])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[1])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
         tempHp = tempAtt * 2;
         tempDef = System.Math.Pow(2, 2) * intList[6];
@@ -258,8 +258,8 @@ public class KaBao : MonoBehaviour
                     * 125
                     * intList[7]
                     * System.Math.Pow(10, 4)
-                    * System.Math.Pow(3, r.Intsqgetlist[1])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[1])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
         tempHp = tempAtt * 2;
         tempDef = System.Math.Pow(2, 3) * intList[7];
@@ -272,8 +272,8 @@ public class KaBao : MonoBehaviour
                     * intList[8]
                     * System.Math.Pow(10, 4)
                     * System.Math.Pow(20, 1)
-                    * System.Math.Pow(3, r.Intsqgetlist[2])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[2])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
         tempHp = tempAtt * 2;
         tempDef = System.Math.Pow(2, 4) * intList[8];
@@ -283,8 +283,8 @@ public class KaBao : MonoBehaviour
                     * intList[9]
                     * System.Math.Pow(10, 4)
                     * System.Math.Pow(20, 2)
-                    * System.Math.Pow(3, r.Intsqgetlist[2])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[2])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
         tempHp = tempAtt * 2;
         tempDef = System.Math.Pow(2, 5) * intList[9];
@@ -294,8 +294,8 @@ public class KaBao : MonoBehaviour
                     * intList[10]
                     * System.Math.Pow(10, 4)
                     * System.Math.Pow(20, 3)
-                    * System.Math.Pow(3, r.Intsqgetlist[2])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[2])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
         tempHp = tempAtt * 2;
         tempDef = System.Math.Pow(2, 6) * intList[10];
@@ -305,8 +305,8 @@ public class KaBao : MonoBehaviour
                     * intList[11]
                     * System.Math.Pow(10, 4)
                     * System.Math.Pow(20, 4)
-                    * System.Math.Pow(3, r.Intsqgetlist[2])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[2])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
         tempHp = tempAtt * 2;
         tempDef = System.Math.Pow(2, 7) * intList[11];
@@ -320,8 +320,8 @@ public class KaBao : MonoBehaviour
                     * System.Math.Pow(10, 4)
                     * System.Math.Pow(20, 4)
                     * System.Math.Pow(50, 1)
-                    * System.Math.Pow(3, r.Intsqgetlist[3])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[3])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
         tempHp = tempAtt * 2;
         tempDef = System.Math.Pow(2, 8) * intList[12];
@@ -332,8 +332,8 @@ public class KaBao : MonoBehaviour
                     * System.Math.Pow(10, 4)
                     * System.Math.Pow(20, 4)
                     * System.Math.Pow(50, 2)
-                    * System.Math.Pow(3, r.Intsqgetlist[3])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[3])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
         tempHp = tempAtt * 2;
         tempDef = System.Math.Pow(2, 9) * intList[13];
@@ -344,8 +344,8 @@ public class KaBao : MonoBehaviour
                     * System.Math.Pow(10, 4)
                     * System.Math.Pow(20, 4)
                     * System.Math.Pow(50, 3)
-                    * System.Math.Pow(3, r.Intsqgetlist[3])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[3])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
         tempHp = tempAtt * 2;
         tempDef = System.Math.Pow(2, 10) * intList[14];
@@ -356,8 +356,8 @@ public class KaBao : MonoBehaviour
                     * System.Math.Pow(10, 4)
                     * System.Math.Pow(20, 4)
                     * System.Math.Pow(50, 4)
-                    * System.Math.Pow(3, r.Intsqgetlist[3])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[3])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
         tempHp = tempAtt * 2;
         tempDef = System.Math.Pow(2, 11) * intList[15];
@@ -371,8 +371,8 @@ public class KaBao : MonoBehaviour
                     * System.Math.Pow(20, 4)
                     * System.Math.Pow(50, 4)
                     * System.Math.Pow(100, 1)
-                    * System.Math.Pow(3, r.Intsqgetlist[4])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[4])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
         tempHp = tempAtt * 2;
         tempDef = System.Math.Pow(2, 12) * intList[16];
@@ -384,8 +384,8 @@ public class KaBao : MonoBehaviour
                     * System.Math.Pow(20, 4)
                     * System.Math.Pow(50, 4)
                     * System.Math.Pow(100, 2)
-                    * System.Math.Pow(3, r.Intsqgetlist[4])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[4])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
         tempHp = tempAtt * 2;
         tempDef = System.Math.Pow(2, 13) * intList[17];
@@ -397,8 +397,8 @@ public class KaBao : MonoBehaviour
                     * System.Math.Pow(20, 4)
                     * System.Math.Pow(50, 4)
                     * System.Math.Pow(100, 3)
-                    * System.Math.Pow(3, r.Intsqgetlist[4])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[4])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
         tempHp = tempAtt * 2;
         tempDef = System.Math.Pow(2, 14) * intList[18];
@@ -410,8 +410,8 @@ public class KaBao : MonoBehaviour
                     * System.Math.Pow(20, 4)
                     * System.Math.Pow(50, 4)
                     * System.Math.Pow(100, 4)
-                    * System.Math.Pow(3, r.Intsqgetlist[4])
-                    * System.Math.Pow(2, r.Intsqgetlist[5])
+                    * System.Math.Pow(3, gouzi.Intsqgetlist[4])
+                    * System.Math.Pow(2, gouzi.Intsqgetlist[5])
                     ;
         tempHp = tempAtt * 2;
         tempDef = System.Math.Pow(2, 15) * intList[19];
