@@ -3,7 +3,7 @@ using UnityEngine.UI;
 /// <summary>
 /// Offline battle charges (Lxzdck) are spent in batches of 10, 100, 1000, 10000 or all, one method
 /// set per monster type, and each reports its result through LixianStart's static
-/// isChange/ischangetext pair.
+/// isChange/changeText pair.
 /// </summary>
 public class LixianBut : MonoBehaviour
 {
@@ -29,10 +29,10 @@ public class LixianBut : MonoBehaviour
                 // draws.
                 StreamPrefs.SetDouble("ckjy", tmp_gz.Ckjy + tmp_jy);//抽卡能量
                 StreamPrefs.SetDouble("lxzdck", tmp_gz.Lxzdck);//战斗次数
-                // Setting isChange last means LixianStart.Update picks up the finished text on its
-                // next frame.
+                // With isChange set, LixianStart.Update picks up the text on its next frame; both
+                // are set here before that frame runs.
                 LixianStart.isChange = true;
-                LixianStart.ischangetext = "击败能量怪" + tmp_gwLevel + "十次\n获得抽卡能量" + Pagegoto.DoubleToText(tmp_jy) + "\n";
+                LixianStart.changeText = "击败能量怪" + tmp_gwLevel + "十次\n获得抽卡能量" + Pagegoto.DoubleToText(tmp_jy) + "\n";
             }
         }
     }
@@ -49,7 +49,7 @@ public class LixianBut : MonoBehaviour
                 StreamPrefs.SetDouble("ckjy", tmp_gz.Ckjy + tmp_jy);//抽卡能量
                 StreamPrefs.SetDouble("lxzdck", tmp_gz.Lxzdck);//战斗次数
                 LixianStart.isChange = true;
-                LixianStart.ischangetext = "击败能量怪" + tmp_gwLevel + "一百次\n获得抽卡能量" + Pagegoto.DoubleToText(tmp_jy) + "\n";
+                LixianStart.changeText = "击败能量怪" + tmp_gwLevel + "一百次\n获得抽卡能量" + Pagegoto.DoubleToText(tmp_jy) + "\n";
             }
         }
     }
@@ -66,7 +66,7 @@ public class LixianBut : MonoBehaviour
                 StreamPrefs.SetDouble("ckjy", tmp_gz.Ckjy + tmp_jy);//抽卡能量
                 StreamPrefs.SetDouble("lxzdck", tmp_gz.Lxzdck);//战斗次数
                 LixianStart.isChange = true;
-                LixianStart.ischangetext = "击败能量怪" + tmp_gwLevel + "一千次\n获得抽卡能量" + Pagegoto.DoubleToText(tmp_jy) + "\n";
+                LixianStart.changeText = "击败能量怪" + tmp_gwLevel + "一千次\n获得抽卡能量" + Pagegoto.DoubleToText(tmp_jy) + "\n";
             }
         }
     }
@@ -83,7 +83,7 @@ public class LixianBut : MonoBehaviour
                 StreamPrefs.SetDouble("ckjy", tmp_gz.Ckjy + tmp_jy);//抽卡能量
                 StreamPrefs.SetDouble("lxzdck", tmp_gz.Lxzdck);//战斗次数
                 LixianStart.isChange = true;
-                LixianStart.ischangetext = "击败能量怪" + tmp_gwLevel + "一万次\n获得抽卡能量" + Pagegoto.DoubleToText(tmp_jy) + "\n";
+                LixianStart.changeText = "击败能量怪" + tmp_gwLevel + "一万次\n获得抽卡能量" + Pagegoto.DoubleToText(tmp_jy) + "\n";
             }
         }
     }
@@ -100,7 +100,7 @@ public class LixianBut : MonoBehaviour
             double tmp_jy = tmp_gwLevel * (1 + tmp_gz.Gznengliangup / 100) * tmp_gz.Lxzdck;
             // The text is built before Lxzdck is zeroed so it shows the number of charges actually
             // spent.
-            LixianStart.ischangetext = "击败能量怪" + tmp_gwLevel + " " + Pagegoto.DoubleToText(tmp_gz.Lxzdck) + "次\n获得抽卡能量" + Pagegoto.DoubleToText(tmp_jy) + "\n";
+            LixianStart.changeText = "击败能量怪" + tmp_gwLevel + " " + Pagegoto.DoubleToText(tmp_gz.Lxzdck) + "次\n获得抽卡能量" + Pagegoto.DoubleToText(tmp_jy) + "\n";
             tmp_gz.Lxzdck = 0;
             StreamPrefs.SetDouble("ckjy", tmp_gz.Ckjy + tmp_jy);//抽卡能量
             StreamPrefs.SetDouble("lxzdck", tmp_gz.Lxzdck);//战斗次数
@@ -126,7 +126,7 @@ public class LixianBut : MonoBehaviour
                 StreamPrefs.SetDouble("gzjy", tmp_gz.Gzjy + tmp_jy);//狗子经验
                 StreamPrefs.SetDouble("lxzdck", tmp_gz.Lxzdck);//战斗次数
                 LixianStart.isChange = true;
-                LixianStart.ischangetext = "击败经验怪" + tmp_gwLevel + "十次\n获得经验" + Pagegoto.DoubleToText(tmp_jy) + "\n";
+                LixianStart.changeText = "击败经验怪" + tmp_gwLevel + "十次\n获得经验" + Pagegoto.DoubleToText(tmp_jy) + "\n";
             }
         }
     }
@@ -144,7 +144,7 @@ public class LixianBut : MonoBehaviour
                 StreamPrefs.SetDouble("gzjy", tmp_gz.Gzjy + tmp_jy);//狗子经验
                 StreamPrefs.SetDouble("lxzdck", tmp_gz.Lxzdck);//战斗次数
                 LixianStart.isChange = true;
-                LixianStart.ischangetext = "击败经验怪" + tmp_gwLevel + "一百次\n获得经验" + Pagegoto.DoubleToText(tmp_jy) + "\n";
+                LixianStart.changeText = "击败经验怪" + tmp_gwLevel + "一百次\n获得经验" + Pagegoto.DoubleToText(tmp_jy) + "\n";
             }
         }
     }
@@ -162,7 +162,7 @@ public class LixianBut : MonoBehaviour
                 StreamPrefs.SetDouble("gzjy", tmp_gz.Gzjy + tmp_jy);//狗子经验
                 StreamPrefs.SetDouble("lxzdck", tmp_gz.Lxzdck);//战斗次数
                 LixianStart.isChange = true;
-                LixianStart.ischangetext = "击败经验怪" + tmp_gwLevel + "一千次\n获得经验" + Pagegoto.DoubleToText(tmp_jy) + "\n";
+                LixianStart.changeText = "击败经验怪" + tmp_gwLevel + "一千次\n获得经验" + Pagegoto.DoubleToText(tmp_jy) + "\n";
             }
         }
     }
@@ -180,7 +180,7 @@ public class LixianBut : MonoBehaviour
                 StreamPrefs.SetDouble("gzjy", tmp_gz.Gzjy + tmp_jy);//狗子经验
                 StreamPrefs.SetDouble("lxzdck", tmp_gz.Lxzdck);//战斗次数
                 LixianStart.isChange = true;
-                LixianStart.ischangetext = "击败经验怪" + tmp_gwLevel + "一万次\n获得经验" + Pagegoto.DoubleToText(tmp_jy) + "\n";
+                LixianStart.changeText = "击败经验怪" + tmp_gwLevel + "一万次\n获得经验" + Pagegoto.DoubleToText(tmp_jy) + "\n";
             }
         }
     }
@@ -193,7 +193,7 @@ public class LixianBut : MonoBehaviour
             double tmp_huanSheng = System.Math.Floor(tmp_gz.Tianjienum / 10);
             // Same formula as the fixed batches, with the full charge count as the multiplier.
             double tmp_jy = tmp_gwLevel * tmp_gz.Lxzdck * (1 + (tmp_huanSheng + 1) * (tmp_huanSheng * 5 + tmp_gz.Tianjienum % 10) / 100);
-            LixianStart.ischangetext = "击败经验怪" + tmp_gwLevel + " " + Pagegoto.DoubleToText(tmp_gz.Lxzdck) + "次\n获得经验" + Pagegoto.DoubleToText(tmp_jy) + "\n";
+            LixianStart.changeText = "击败经验怪" + tmp_gwLevel + " " + Pagegoto.DoubleToText(tmp_gz.Lxzdck) + "次\n获得经验" + Pagegoto.DoubleToText(tmp_jy) + "\n";
             tmp_gz.Lxzdck = 0;
             StreamPrefs.SetDouble("gzjy", tmp_gz.Gzjy + tmp_jy);//狗子经验
             StreamPrefs.SetDouble("lxzdck", tmp_gz.Lxzdck);//战斗次数
@@ -215,7 +215,7 @@ public class LixianBut : MonoBehaviour
                 StreamPrefs.SetDouble("zbjy", tmp_gz.Zbjy + tmp_jy);//装备能量
                 StreamPrefs.SetDouble("lxzdck", tmp_gz.Lxzdck);//战斗次数
                 LixianStart.isChange = true;
-                LixianStart.ischangetext = "击败装备怪" + tmp_gwLevel + "十次\n获得装备能量" + Pagegoto.DoubleToText(tmp_jy) + "\n";
+                LixianStart.changeText = "击败装备怪" + tmp_gwLevel + "十次\n获得装备能量" + Pagegoto.DoubleToText(tmp_jy) + "\n";
             }
         }
     }
@@ -232,7 +232,7 @@ public class LixianBut : MonoBehaviour
                 StreamPrefs.SetDouble("zbjy", tmp_gz.Zbjy + tmp_jy);//装备能量
                 StreamPrefs.SetDouble("lxzdck", tmp_gz.Lxzdck);//战斗次数
                 LixianStart.isChange = true;
-                LixianStart.ischangetext = "击败装备怪" + tmp_gwLevel + "一百次\n获得装备能量" + Pagegoto.DoubleToText(tmp_jy) + "\n";
+                LixianStart.changeText = "击败装备怪" + tmp_gwLevel + "一百次\n获得装备能量" + Pagegoto.DoubleToText(tmp_jy) + "\n";
             }
         }
     }
@@ -249,7 +249,7 @@ public class LixianBut : MonoBehaviour
                 StreamPrefs.SetDouble("zbjy", tmp_gz.Zbjy + tmp_jy);//装备能量
                 StreamPrefs.SetDouble("lxzdck", tmp_gz.Lxzdck);//战斗次数
                 LixianStart.isChange = true;
-                LixianStart.ischangetext = "击败装备怪" + tmp_gwLevel + "一千次\n获得装备能量" + Pagegoto.DoubleToText(tmp_jy) + "\n";
+                LixianStart.changeText = "击败装备怪" + tmp_gwLevel + "一千次\n获得装备能量" + Pagegoto.DoubleToText(tmp_jy) + "\n";
             }
         }
     }
@@ -266,7 +266,7 @@ public class LixianBut : MonoBehaviour
                 StreamPrefs.SetDouble("zbjy", tmp_gz.Zbjy + tmp_jy);//装备能量
                 StreamPrefs.SetDouble("lxzdck", tmp_gz.Lxzdck);//战斗次数
                 LixianStart.isChange = true;
-                LixianStart.ischangetext = "击败装备怪" + tmp_gwLevel + "一万次\n获得装备能量" + Pagegoto.DoubleToText(tmp_jy) + "\n";
+                LixianStart.changeText = "击败装备怪" + tmp_gwLevel + "一万次\n获得装备能量" + Pagegoto.DoubleToText(tmp_jy) + "\n";
             }
         }
     }
@@ -277,7 +277,7 @@ public class LixianBut : MonoBehaviour
         if (tmp_gwLevel > 0 && tmp_gz.Lxzdck > 0)
         {
             double tmp_jy = tmp_gwLevel * (1 + tmp_gz.Gzzhuangbeiup / 100) * tmp_gz.Lxzdck;
-            LixianStart.ischangetext = "击败装备怪" + tmp_gwLevel + " " + Pagegoto.DoubleToText(tmp_gz.Lxzdck) + "次\n获得装备能量" + Pagegoto.DoubleToText(tmp_jy) + "\n";
+            LixianStart.changeText = "击败装备怪" + tmp_gwLevel + " " + Pagegoto.DoubleToText(tmp_gz.Lxzdck) + "次\n获得装备能量" + Pagegoto.DoubleToText(tmp_jy) + "\n";
             tmp_gz.Lxzdck = 0;
             StreamPrefs.SetDouble("zbjy", tmp_gz.Zbjy + tmp_jy);//装备能量
             StreamPrefs.SetDouble("lxzdck", tmp_gz.Lxzdck);//战斗次数

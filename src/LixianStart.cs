@@ -11,11 +11,11 @@ public class LixianStart : MonoBehaviour
     public Text lxzdcktext;
     public Text alltext;
     public static bool isChange;
-    public static string ischangetext;
+    public static string changeText;
     IEnumerator Start()
     {
         LixianStart.isChange = false;
-        LixianStart.ischangetext = "";
+        LixianStart.changeText = "";
         // The server reply is read from its third character onward as a number, and that number is
         // treated as the current time.
         using UnityWebRequest webRequest = UnityWebRequest.Get("http://www.hko.gov.hk/cgi-bin/gts/time5a.pr?a=1");
@@ -59,8 +59,8 @@ public class LixianStart : MonoBehaviour
             LixianStart.isChange = false;
             PlayerSx tmp_gz = Pagegoto.GetGouzi();
             lxzdcktext.text = "离线战斗次数:" + Pagegoto.DoubleToText(tmp_gz.Lxzdck);
-            alltext.text += ischangetext;
-            LixianStart.ischangetext = "";
+            alltext.text += changeText;
+            LixianStart.changeText = "";
         }
     }
 }
